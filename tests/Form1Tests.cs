@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open != this.form && open.Visible && answer != null)
+                    if (open != this.form && open.Visible)
                     {
                         timer.Stop();
                         dialog = open;
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1.Tests
                     }
                 }
             };
-            timer.Start();
+            timer.Enabled = answer != null;
             ToolStripItem item = Item(this.form.MainMenuStrip.Items, name);
             if (item != null)
             {
