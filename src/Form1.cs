@@ -164,16 +164,14 @@ namespace WindowsFormsApplication1
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             base.SuspendLayout();
-            ToolStripItem[] treeStrips2 = new ToolStripItem[] { this.souborToolStripMenuItem, this.úpravyToolStripMenuItem, this.zobrazitToolStripMenuItem, this.nápovědaToolStripMenuItem };
-            this.menuStrip1.Items.AddRange(treeStrips2);
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.souborToolStripMenuItem, this.úpravyToolStripMenuItem, this.zobrazitToolStripMenuItem, this.nápovědaToolStripMenuItem });
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.RenderMode = ToolStripRenderMode.System;
             this.menuStrip1.Size = new Size(0x315, 0x18);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
-            ToolStripItem[] treeStrips1 = new ToolStripItem[] { this.novýToolStripMenuItem, this.otevřítToolStripMenuItem, this.uložitToolStripMenuItem, this.konecToolStripMenuItem };
-            this.souborToolStripMenuItem.DropDownItems.AddRange(treeStrips1);
+            this.souborToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.novýToolStripMenuItem, this.otevřítToolStripMenuItem, this.uložitToolStripMenuItem, this.konecToolStripMenuItem });
             this.souborToolStripMenuItem.Name = "souborToolStripMenuItem";
             this.souborToolStripMenuItem.Size = new Size(0x35, 20);
             this.souborToolStripMenuItem.Text = "Soubor";
@@ -194,11 +192,10 @@ namespace WindowsFormsApplication1
             this.konecToolStripMenuItem.Size = new Size(0x77, 0x16);
             this.konecToolStripMenuItem.Text = "Konec";
             this.konecToolStripMenuItem.Click += new EventHandler(this.konecToolStripMenuItem_Click);
-            ToolStripItem[] toolStripItems2 = new ToolStripItem[] { 
+            this.úpravyToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { 
                 this.výběrFontuToolStripMenuItem, this.výběrBarvyToolStripMenuItem, this.barvaPozadíToolStripMenuItem, this.toolStripSeparator1, this.kopírovatToolStripMenuItem, this.vložitToolStripMenuItem, this.výjmoutToolStripMenuItem, this.zpátkyToolStripMenuItem, this.vpředToolStripMenuItem, this.vybratVšeToolStripMenuItem, 
                 this.odznačitVšeToolStripMenuItem, this.toolStripSeparator2, this.doTextuToolStripMenuItem
-             };
-            this.úpravyToolStripMenuItem.DropDownItems.AddRange(toolStripItems2);
+             });
             this.úpravyToolStripMenuItem.Name = "úpravyToolStripMenuItem";
             this.úpravyToolStripMenuItem.Size = new Size(0x36, 20);
             this.úpravyToolStripMenuItem.Text = "Úpravy";
@@ -246,8 +243,7 @@ namespace WindowsFormsApplication1
             this.odznačitVšeToolStripMenuItem.Click += new EventHandler(this.odznačitVšeToolStripMenuItem_Click);
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new Size(0x90, 6);
-            ToolStripItem[] toolStripItems1 = new ToolStripItem[] { this.časADatumToolStripMenuItem };
-            this.doTextuToolStripMenuItem.DropDownItems.AddRange(toolStripItems1);
+            this.doTextuToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.časADatumToolStripMenuItem });
             this.doTextuToolStripMenuItem.Name = "doTextuToolStripMenuItem";
             this.doTextuToolStripMenuItem.Size = new Size(0x93, 0x16);
             this.doTextuToolStripMenuItem.Text = "do textu";
@@ -255,8 +251,7 @@ namespace WindowsFormsApplication1
             this.časADatumToolStripMenuItem.Size = new Size(0x91, 0x16);
             this.časADatumToolStripMenuItem.Text = "Čas a datum";
             this.časADatumToolStripMenuItem.Click += new EventHandler(this.časADatumToolStripMenuItem_Click);
-            ToolStripItem[] stripArray4 = new ToolStripItem[] { this.průhlednýMódToolStripMenuItem };
-            this.zobrazitToolStripMenuItem.DropDownItems.AddRange(stripArray4);
+            this.zobrazitToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.průhlednýMódToolStripMenuItem });
             this.zobrazitToolStripMenuItem.Name = "zobrazitToolStripMenuItem";
             this.zobrazitToolStripMenuItem.Size = new Size(0x3a, 20);
             this.zobrazitToolStripMenuItem.Text = "Zobrazit";
@@ -264,8 +259,7 @@ namespace WindowsFormsApplication1
             this.průhlednýMódToolStripMenuItem.Size = new Size(0x9c, 0x16);
             this.průhlednýMódToolStripMenuItem.Text = "Průhledný mód";
             this.průhlednýMódToolStripMenuItem.Click += new EventHandler(this.průhlednýMódToolStripMenuItem_Click);
-            ToolStripItem[] stripArray3 = new ToolStripItem[] { this.autořiToolStripMenuItem };
-            this.nápovědaToolStripMenuItem.DropDownItems.AddRange(stripArray3);
+            this.nápovědaToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.autořiToolStripMenuItem });
             this.nápovědaToolStripMenuItem.Name = "nápovědaToolStripMenuItem";
             this.nápovědaToolStripMenuItem.Size = new Size(0x44, 20);
             this.nápovědaToolStripMenuItem.Text = "Nápověda";
@@ -281,8 +275,7 @@ namespace WindowsFormsApplication1
             this.richTextBox1.Text = "";
             this.panel1.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
             this.panel1.BackColor = SystemColors.ActiveBorder;
-            Control[] controlArray1 = new Control[] { this.button1, this.close, this.save, this.open, this.novy };
-            this.panel1.Controls.AddRange(controlArray1);
+            this.panel1.Controls.AddRange(new Control[] { this.button1, this.close, this.save, this.open, this.novy });
             this.panel1.Location = new Point(0, 0x1a);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(0xd5, 0x20);
