@@ -96,12 +96,10 @@ namespace WindowsFormsApplication1
 
         private void časADatumToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            RichTextBox box2 = this.richTextBox1;
             // Always appends at the end, whatever the caret position, with no separator before
             // "čas ". The time and date use the current culture's short formats.
-            String[] textArray1 = new String[] { this.richTextBox1.Text, "čas ", DateTime.Now.ToShortTimeString(), " datum ", DateTime.Now.ToShortDateString() };
             // Assigning Text replaces the whole content, so the caret moves to the start.
-            box2.Text = string.Concat(textArray1);
+            this.richTextBox1.Text = this.richTextBox1.Text + "čas " + DateTime.Now.ToShortTimeString() + " datum " + DateTime.Now.ToShortDateString();
         }
 
         private void close_Click(object sender, EventArgs e)
@@ -411,8 +409,7 @@ namespace WindowsFormsApplication1
         {
             // Checked is the only record of the mode. Opacity switches between 1.0 and 0.5 to
             // follow it.
-            bool flag1 = this.průhlednýMódToolStripMenuItem.Checked;
-            if (flag1)
+            if (this.průhlednýMódToolStripMenuItem.Checked)
             {
                 this.průhlednýMódToolStripMenuItem.Checked = false;
                 base.Opacity = 1.0;
